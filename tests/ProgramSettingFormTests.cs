@@ -119,6 +119,7 @@ namespace CafeVisitor.Tests
             });
 
             Assert.Equal(2, mMessages);
+            Assert.True(dialog.IsDisposed);
             List<string> expected = new() { "localhost:8080", "localhost:8081" };
             Assert.Equal(expected, IPManager.Proxy.Proxies);
             Assert.Equal(expected, reopened);

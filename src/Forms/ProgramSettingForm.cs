@@ -24,7 +24,7 @@ namespace CafeVisitor.Forms
         #region Events
         private void mNetworkBtn_Click(object sender, EventArgs e)
         {
-            (new NetworkModeForm(
+            using (NetworkModeForm networkModeForm = new NetworkModeForm(
                 Setting.NetworkMode,
                 async (NetworkMode networkMode) =>
                 {
@@ -34,7 +34,10 @@ namespace CafeVisitor.Forms
                     return Setting.Write();
                 },
                 Setting.ReadAsync
-            )).ShowDialog();
+            ))
+            {
+                networkModeForm.ShowDialog();
+            }
         }
         #endregion
 
