@@ -52,18 +52,13 @@ namespace CafeVisitor.Forms
                 return;
             }
 
-            bool hasDetailVisit = Setting.HasDetailVisit;
-            float delaySeconds = Setting.DelaySeconds;
-
-            mHasDetailVisitCheckBox.Checked = hasDetailVisit;
-            _delaySecondsTextBox.Text = delaySeconds.ToString();
+            mHasDetailVisitCheckBox.Checked = Setting.HasDetailVisit;
+            _delaySecondsTextBox.Text = Setting.DelaySeconds.ToString();
         }
         #endregion
 
         private void mSaveBtn_Click(object sender, EventArgs e)
         {
-            bool hasDetailVisit = mHasDetailVisitCheckBox.Checked;
-
             // Non-numeric text stops the save before any Setting field changes, so the delay and
             // check box values are never saved apart.
             if (float.TryParse(_delaySecondsTextBox.Text, out float delaySeconds) == false)
@@ -72,7 +67,7 @@ namespace CafeVisitor.Forms
                 return;
             }
             
-            Setting.HasDetailVisit = hasDetailVisit;
+            Setting.HasDetailVisit = mHasDetailVisitCheckBox.Checked;
             Setting.DelaySeconds = delaySeconds;
 
             if (Setting.Write())
